@@ -1,0 +1,7 @@
+namespace Portal.Api
+{
+    public interface ILoggingStream
+    {
+        APIDebugStream getDebugStream();
+    }
+}
