@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using Portal.Api;
 using Portal.Server;
@@ -74,6 +75,10 @@ namespace Tests
             Assert.Equal("2", api.login("guard", Encoding.UTF8.GetBytes("door")).id);
             Exception e = Assert.Throws<Exception>(() => api.login("guard", Encoding.UTF8.GetBytes("wrong")));
             Assert.Equal("Invalid username or password", e.Message);
+
+            // both replies were read, so neither id is still awaited //
+            FieldInfo expected = typeof(Portal.Api.pvt.APISocket).GetField("expectedProtocolIds", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Empty((System.Collections.IList)expected.GetValue(api.socket));
         }
 
         [Fact]

@@ -122,7 +122,10 @@ namespace Portal.Api.pvt
 
 
                 // add this protocol id to a list to denote we will be expecting a response to it
-                expectedProtocolIds.Add(protocolId);
+                lock (expectedProtocolIds)
+                {
+                    expectedProtocolIds.Add(protocolId);
+                }
 
                 sendMessage(bMessage);
 
@@ -317,12 +320,15 @@ namespace Portal.Api.pvt
                 // if there is potentially one there, get it //
                 // If present, we need an object from the list //
                 // and clear this class member for future results //
+                lock (expectedProtocolIds)
+                {
+                    if (!other.ContainsKey(protocolId))
+                        continue;
 
-                if (!other.ContainsKey(protocolId))
-                    continue;
-
-                RxMessage rtn = GetItem(protocolId);
-                return rtn.obj;
+                    expectedProtocolIds.Remove(protocolId);
+                    RxMessage rtn = GetItem(protocolId);
+                    return rtn.obj;
+                }
             }
             while (timeout > DateTime.Now);
 
