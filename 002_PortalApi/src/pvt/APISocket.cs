@@ -384,9 +384,10 @@ namespace Portal.Api.pvt
         public void registerListener(TransackListener listener)
         {
             // Each listener is added only once. Notifications go out in registration order.
+            // A new list replaces the old, so a notification under way is not disturbed.
             if (!listeners.Contains(listener))
             {
-                listeners.Add(listener);
+                listeners = new List<TransackListener>(listeners) { listener };
             }
         }
 
@@ -394,7 +395,7 @@ namespace Portal.Api.pvt
         {
             if (!(cmdlisteners.Contains(listener)))
             {
-                cmdlisteners.Add(listener);
+                cmdlisteners = new List<CommandListener>(cmdlisteners) { listener };
             }
         }
 
