@@ -4,9 +4,9 @@ namespace Crypt.pvt
 {
     public static class CryptDriver
     {
-        public static CryptDriverInterface getDriver(Boolean b)
+        public static CryptDriverInterface getDriver(Boolean encrypt)
         {
-            if (b)
+            if (encrypt)
                 return new CryptDriverRijndael();
             else
                 return new CryptDriverNone();

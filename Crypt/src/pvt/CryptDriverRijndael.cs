@@ -61,17 +61,17 @@ namespace Crypt.pvt
             return Base64.Encode(output);
         }
 
-        public byte[] Decrypt(byte[] output)
+        public byte[] Decrypt(byte[] input)
         {
-            output = Base64.Decode(output);
-            byte[] outBytes = new byte[this.decryptCipher.GetOutputSize(output.Length)];
-            int dec = this.decryptCipher.ProcessBytes(output, 0, output.Length, outBytes, 0);
+            input = Base64.Decode(input);
+            byte[] outBytes = new byte[this.decryptCipher.GetOutputSize(input.Length)];
+            int dec = this.decryptCipher.ProcessBytes(input, 0, input.Length, outBytes, 0);
             int outlen = this.decryptCipher.DoFinal(outBytes, dec);
             outlen += dec;
 
                 
             byte[] returnBytes = outBytes;
-            if (outlen != output.Length)
+            if (outlen != input.Length)
             {
                 returnBytes = new byte[outlen];
                 for (int i = 0; i < returnBytes.Length; i++)
