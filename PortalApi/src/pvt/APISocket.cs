@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml.Serialization;
 using System.IO;
 
-using Portal.Api.pvt;
 using Crypt;
 
 namespace Portal.Api.pvt
@@ -39,8 +38,8 @@ namespace Portal.Api.pvt
         {
         }
 
-        public APISocket(string tip, int port, Boolean secure, APIDebugStream debug)
-            : base(tip, port, debug)
+        public APISocket(string ip, int port, Boolean secure, APIDebugStream debug)
+            : base(ip, port, debug)
         {
             // Replies are decrypted with this same instance in deserializeObject.
             crypt = new Crypt.Crypt(secure);
@@ -95,54 +94,45 @@ namespace Portal.Api.pvt
 
             byte[] bMessage = null;
 
-            try
+            // A dbupdate message is sent as its own prepared XML, and its reply is matched by
+            // the dbupdate's protocol id rather than objectToSend.id.
+            if (objectToSend.dbupdate != null)
             {
-                // A dbupdate message is sent as its own prepared XML, and its reply is matched by
-                // the dbupdate's protocol id rather than objectToSend.id.
-                if (objectToSend.dbupdate != null)
-                {
-                    protocolId = objectToSend.dbupdate.getProtocolId();
-                    toBytes = Encoding.UTF8.GetBytes(objectToSend.dbupdate.xml);
-                }
-                else
-                {
-                    toBytes = Encoding.UTF8.GetBytes(objectToSend.SerializeObject());
-                }
-
-                debug.writeDebugMessage("Sending message :: " + Encoding.UTF8.GetString(toBytes));
-
-                // The 0 terminator is added after encryption, and the receiver splits on 0 before
-                // decrypting.
-                toBytes = crypt.Encrypt(toBytes);
-
-                bMessage = new byte[toBytes.Length + 1];
-                for (int i = 0; i < toBytes.Length; i++)
-                    bMessage[i] = toBytes[i];
-                bMessage[bMessage.Length - 1] = 0;
-
-
-                // add this protocol id to a list to denote we will be expecting a response to it
-                lock (expectedProtocolIds)
-                {
-                    expectedProtocolIds.Add(protocolId);
-                }
-
-                sendMessage(bMessage);
-
-                // With ignoreReply the id stays registered, so a later reply with that id is still
-                // stored in other.
-                if (ignoreReply)
-                    return null;
-
-                // uses the default timeout //
-                Object resp = readNext(timeout, protocolId);
-
-                return (protocol)resp;
+                protocolId = objectToSend.dbupdate.getProtocolId();
+                toBytes = Encoding.UTF8.GetBytes(objectToSend.dbupdate.xml);
             }
-            finally
+            else
             {
+                toBytes = Encoding.UTF8.GetBytes(objectToSend.SerializeObject());
             }
 
+            debug.writeDebugMessage("Sending message :: " + Encoding.UTF8.GetString(toBytes));
+
+            // The 0 terminator is added after encryption, and the receiver splits on 0 before
+            // decrypting.
+            toBytes = crypt.Encrypt(toBytes);
+
+            bMessage = new byte[toBytes.Length + 1];
+            for (int i = 0; i < toBytes.Length; i++)
+                bMessage[i] = toBytes[i];
+            bMessage[bMessage.Length - 1] = 0;
+
+
+            // add this protocol id to a list to denote we will be expecting a response to it
+            lock (expectedProtocolIds)
+            {
+                expectedProtocolIds.Add(protocolId);
+            }
+
+            sendMessage(bMessage);
+
+            // With ignoreReply the id stays registered, so a later reply with that id is still
+            // stored in other.
+            if (ignoreReply)
+                return null;
+
+            // uses the default timeout //
+            return (protocol)readNext(timeout, protocolId);
         }
 
         // function to continuously run and process incoming messages //
@@ -326,8 +316,7 @@ namespace Portal.Api.pvt
                         continue;
 
                     expectedProtocolIds.Remove(protocolId);
-                    RxMessage rtn = GetItem(protocolId);
-                    return rtn.obj;
+                    return GetItem(protocolId).obj;
                 }
             }
             while (timeout > DateTime.Now);
@@ -365,15 +354,12 @@ namespace Portal.Api.pvt
 
         private void AddResponseMessageToCollection(RxMessage rxMessage)
         {
-            bool isExpectedProtocolId = false;
-
             long rxProtocolId = rxMessage.obj.id;
             lock (expectedProtocolIds)
             {
-                isExpectedProtocolId = expectedProtocolIds.Contains(rxProtocolId);
                 // Replies nobody is waiting for are dropped. Dictionary.Add throws if the id is
                 // already present.
-                if (isExpectedProtocolId)
+                if (expectedProtocolIds.Contains(rxProtocolId))
                     other.Add(rxProtocolId, rxMessage);
             }
         }
