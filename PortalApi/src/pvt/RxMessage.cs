@@ -1,5 +1,3 @@
-using Portal.Api.pvt;
-
 namespace Portal.Api.pvt
 {
     /// <summary>
@@ -9,13 +7,13 @@ namespace Portal.Api.pvt
     class RxMessage
     {
         public error err;
-        public global::Portal.Api.protocol obj;
+        public protocol obj;
         /// <summary>
         /// A protocol with none of the sections set stays P_ALARM with a null err.
         /// </summary>
         public MESSTYPE type = MESSTYPE.P_ALARM;
 
-        public RxMessage(global::Portal.Api.protocol protocolObject)
+        public RxMessage(protocol protocolObject)
         {
             obj = protocolObject;
 
