@@ -39,7 +39,7 @@ namespace Portal.Api
             this.appname = appname;
             this.secure = secure;
             this.asynchSupport = asynchSupport;
-            this.jaxb = new Portal.Api.pvt.GenerateMessage();
+            this.jaxb = new GenerateMessage();
         }
 
         public bool connect(String host, int port, long timeout)
@@ -52,12 +52,12 @@ namespace Portal.Api
                 this.debugStream.writeDebugMessage("Host :: " + host);
                 if (asynchSupport)
                 {
-                    this.socket = Portal.Api.pvt.SocketFactory.getInstance(port, host, secure, debugStream);
+                    this.socket = SocketFactory.getInstance(port, host, secure, debugStream);
                 }
                 else
                 {
 
-                    this.socket = Portal.Api.pvt.SocketFactoryNonAsync.getInstance(port, host, secure, debugStream);
+                    this.socket = SocketFactoryNonAsync.getInstance(port, host, secure, debugStream);
                 }
                 this.socket.setTimeout(timeout);
             }
@@ -121,9 +121,8 @@ namespace Portal.Api
             {
                 throw new Exception("Portal connection has been disconnected.");
             }
-            // The double cast compiles for any M. It throws InvalidCastException at run time if
-            // the saved model is not an M.
-            return (M)(Object)socket.sendMessage(jaxb.setDomain(m, withClause)).dbupdate.savedModel;
+            // Throws InvalidCastException at run time if the saved model is not an M.
+            return (M)socket.sendMessage(jaxb.setDomain(m, withClause)).dbupdate.savedModel;
         }
 
         public M saveOrUpdate<M>(M m) where M : baseDomain
@@ -217,7 +216,7 @@ namespace Portal.Api
             protocolClass.state = state;
             protocolClass.command = command;
             protocol request = new protocol(1, protocolClass);
-            protocol resp = socket.sendMessage(request, true);
+            socket.sendMessage(request, true);
         }
 
         public baseDomain[] findByHsql(String query)
